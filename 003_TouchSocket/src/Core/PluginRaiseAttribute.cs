@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace TouchSocket.Core
+{
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
+    [GeneratedCode("TouchSocket.SourceGenerator", "4.2.6.0")]
+    internal sealed class PluginRaiseAttribute : Attribute
+    {
+        public Type PluginType { get; }
+
+        public PluginRaiseAttribute(Type pluginType)
+        {
+            this.PluginType = pluginType;
+        }
+
+    }
+}
