@@ -1,0 +1,11 @@
+using TouchSocket.Core;
+
+namespace TouchSocket.Dmtp
+{
+    /// <summary>
+    /// The ping message.
+    /// </summary>
+    public class WaitPing : WaitRouterPackage
+    {
+    }
+}
